@@ -1,5 +1,6 @@
 namespace LightSwitchApplication.Implementation
 {
+    using ApplicationData = global::ApplicationData;
     using Microsoft.LightSwitch;
     using Microsoft.LightSwitch.ServerGenerated;
     using System;
