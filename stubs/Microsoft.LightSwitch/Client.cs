@@ -205,7 +205,7 @@ namespace Microsoft.LightSwitch.Framework.Client
         public void DeleteSelected()
         {
             T entity = this.selected;
-            ((IEntityHost)DetailsBase.Of(entity)).DataService.Implementation.DeleteEntity(Entities.ImplementationOf(entity));
+            Entities.Delete(entity);
             this.Items.Remove(entity);
             this.SelectedItem = default(T);
         }
@@ -492,7 +492,8 @@ namespace Microsoft.LightSwitch.Details.Framework.Client
 
         /// <summary>
         /// Runs the CreateQuery entry with the screen properties that the definition binds to its
-        /// parameters; the selected entity stays selected if the query gives it again.
+        /// parameters, keeping the new entities not saved yet that the query's filters let through;
+        /// the selected entity stays selected if it is still there.
         /// </summary>
         void IScreenCollection.Load()
         {
@@ -501,8 +502,9 @@ namespace Microsoft.LightSwitch.Details.Framework.Client
             object[] args = details.Arguments(this.Name).Select(((IScreenRuntime)details).Value).ToArray();
             try
             {
-                IDataServiceQueryable query = entry.CreateQuery((TDetails)(object)details, args);
-                this.Value.Items = query == null ? new List<T>() : query.Cast<T>().ToList();
+                var query = (IQuerySource<T>)entry.CreateQuery((TDetails)(object)details, args);
+                List<T> loaded = query == null ? new List<T>() : query.Query.ToList();
+                this.Value.Items = loaded.Concat(this.Value.Items.Where(e => query != null && Entities.IsNew(e) && query.Query.Accepts(e))).ToList();
             }
             catch
             {
@@ -696,9 +698,9 @@ namespace Microsoft.LightSwitch.ClientGenerated.Implementation
         {
             var operations = new Dictionary<EntityState, DomainOperation> { { EntityState.New, DomainOperation.Insert }, { EntityState.Modified, DomainOperation.Update }, { EntityState.Deleted, DomainOperation.Delete } };
             List<ChangeSetEntry> changeSet = this.EntityContainer.Sets.Values.SelectMany(s => s.Entities).Where(e => operations.ContainsKey(e.EntityState))
-                .Select(e => new ChangeSetEntry { Entity = e, OriginalEntity = e.Original, Operation = operations[e.EntityState] }).ToList();
+                .Select(e => new ChangeSetEntry(e, e.Original, operations[e.EntityState])).ToList();
             this.domainClient.Submit(changeSet);
-            foreach (Entity entity in changeSet.Select(c => c.Entity))
+            foreach (Entity entity in changeSet.Select(c => c.Entity).Cast<Entity>())
             {
                 entity.EntitySet.AcceptChanges(entity);
             }
@@ -785,7 +787,7 @@ namespace Microsoft.LightSwitch.Client.Internal
                 Type serverType = service.GetType().GetMethod(entry.Operation + entry.Entity.GetType().Name).GetParameters()[0].ParameterType;
                 sent[entry.Entity] = Copy(entry.Entity, service.Create(serverType));
                 object original = entry.OriginalEntity == null ? null : Copy(entry.OriginalEntity, service.Create(serverType));
-                entries.Add(new ChangeSetEntry { Entity = sent[entry.Entity], OriginalEntity = original, Operation = entry.Operation });
+                entries.Add(new ChangeSetEntry(sent[entry.Entity], original, entry.Operation));
             }
             foreach (ChangeSetEntry entry in changeSet)
             {
@@ -798,7 +800,7 @@ namespace Microsoft.LightSwitch.Client.Internal
                     }
                 }
             }
-            service.Submit(entries);
+            service.Submit(new ChangeSet(entries));
             foreach (ChangeSetEntry entry in changeSet.Where(e => e.Operation != DomainOperation.Delete))
             {
                 Copy(sent[entry.Entity], entry.Entity);

@@ -89,9 +89,10 @@ namespace Microsoft.LightSwitch.Framework.Base
 
         ITypeMappingProvider IRuntimeApplication.TypeMapping { get; set; }
 
+        /// <summary>A data workspace of this application, whichever application is current.</summary>
         IDataWorkspace IRuntimeApplication.NewDataWorkspace()
         {
-            return (IDataWorkspace)Activator.CreateInstance(this.dataWorkspaceType);
+            return ApplicationProvider.Run(this, () => (IDataWorkspace)Activator.CreateInstance(this.dataWorkspaceType));
         }
     }
 
@@ -136,6 +137,12 @@ namespace Microsoft.LightSwitch.Framework.Base
         }
 
         internal EntitySet<TEntity> EntitySet { get; private set; }
+
+        /// <summary>Marks the entity deleted in its data service; the next save deletes it.</summary>
+        public void Delete()
+        {
+            Entities.Delete(this);
+        }
     }
 
     public abstract class ModuleFactory : IModuleFactory

@@ -312,6 +312,17 @@ namespace Microsoft.LightSwitch.Runtime
             return ((IEntityHost)DetailsBase.Of(entity)).Implementation;
         }
 
+        internal static bool IsNew(object entity)
+        {
+            return ((IEntityImplementationHost)DetailsBase.Of(entity)).IsNewlyAdded;
+        }
+
+        internal static void Delete(object entity)
+        {
+            var host = (IEntityHost)DetailsBase.Of(entity);
+            host.DataService.Implementation.DeleteEntity(host.Implementation);
+        }
+
         internal static void CheckWritable(bool isReadOnly, string propertyName)
         {
             if (isReadOnly)
@@ -327,7 +338,7 @@ namespace Microsoft.LightSwitch.Runtime
         /// <summary>A new entity of the service's own type, to receive what the client sends.</summary>
         object Create(Type type);
 
-        void Submit(List<System.ServiceModel.DomainServices.Client.ChangeSetEntry> changeSet);
+        void Submit(System.ServiceModel.DomainServices.Server.ChangeSet changeSet);
     }
 
     internal interface IQuerySource<T>
@@ -364,11 +375,16 @@ namespace Microsoft.LightSwitch.Runtime
             return query;
         }
 
+        internal bool Accepts(T entity)
+        {
+            return this.filters.All(f => f(entity));
+        }
+
         public IEnumerator<T> GetEnumerator()
         {
             IEnumerable<T> entities = this.entitySet.Implementation.ExecuteQuery(this.queryName, this.arguments, this.includes)
                 .Select(this.entitySet.Wrap).ToList();
-            return entities.Where(e => this.filters.All(f => f(e))).GetEnumerator();
+            return entities.Where(this.Accepts).GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator()

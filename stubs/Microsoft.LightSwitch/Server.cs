@@ -389,12 +389,12 @@ namespace Microsoft.LightSwitch.ServerGenerated.Implementation
         }
 
         /// <summary>Calls InsertX, UpdateX or DeleteX for each entry, then saves through the data service's entries.</summary>
-        void IDomainServiceRuntime.Submit(List<ChangeSetEntry> changeSet)
+        public void Submit(ChangeSet changeSet)
         {
             ServerCalls.Run(() =>
             {
-                this.ChangeSet = new ChangeSet(changeSet);
-                foreach (ChangeSetEntry entry in changeSet)
+                this.ChangeSet = changeSet;
+                foreach (ChangeSetEntry entry in changeSet.Entries)
                 {
                     ServerCalls.Call(this, entry.Operation + entry.Entity.GetType().Name, new[] { entry.Entity });
                 }

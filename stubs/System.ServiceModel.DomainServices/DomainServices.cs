@@ -15,8 +15,6 @@ namespace System.ServiceModel.DomainServices.Client
 {
     internal enum EntityState { Detached, Unmodified, Modified, New, Deleted }
 
-    internal enum DomainOperation { Insert, Update, Delete }
-
     public enum EntitySetOperations { All }
 
     [AttributeUsage(AttributeTargets.Property)]
@@ -32,11 +30,19 @@ namespace System.ServiceModel.DomainServices.Client
     {
     }
 
+    /// <summary>An entity to insert, update (with its original) or delete.</summary>
     public sealed class ChangeSetEntry
     {
-        internal object Entity;
-        internal object OriginalEntity;
-        internal DomainOperation Operation;
+        internal readonly object Entity;
+        internal readonly object OriginalEntity;
+        internal readonly Server.DomainOperation Operation;
+
+        public ChangeSetEntry(object entity, object originalEntity, Server.DomainOperation operation)
+        {
+            this.Entity = entity;
+            this.OriginalEntity = originalEntity;
+            this.Operation = operation;
+        }
     }
 
     public abstract class Entity
@@ -259,6 +265,8 @@ namespace System.ServiceModel.DomainServices.Hosting
 
 namespace System.ServiceModel.DomainServices.Server
 {
+    public enum DomainOperation { Insert, Update, Delete }
+
     [AttributeUsage(AttributeTargets.Method)]
     public sealed class InvokeAttribute : Attribute
     {
@@ -273,16 +281,16 @@ namespace System.ServiceModel.DomainServices.Server
 
     public sealed class ChangeSet
     {
-        private readonly IEnumerable<Client.ChangeSetEntry> entries;
+        internal readonly List<Client.ChangeSetEntry> Entries;
 
-        internal ChangeSet(IEnumerable<Client.ChangeSetEntry> entries)
+        public ChangeSet(IEnumerable<Client.ChangeSetEntry> entries)
         {
-            this.entries = entries;
+            this.Entries = entries.ToList();
         }
 
         public T GetOriginal<T>(T clientEntity) where T : class
         {
-            return this.entries.Where(e => e.Entity == (object)clientEntity).Select(e => (T)(object)e.OriginalEntity).FirstOrDefault();
+            return this.Entries.Where(e => e.Entity == (object)clientEntity).Select(e => (T)(object)e.OriginalEntity).FirstOrDefault();
         }
     }
 }
