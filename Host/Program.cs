@@ -28,11 +28,11 @@ run <command>                     run an application command
 call <method>                     call an application method (ShowEmployeeSetListDetail, ShowEmployeeSetListDetail1)
 open <screen>                     open a screen by name (EmployeeSetListDetail, EmployeeSetListDetail1)
 screen                            show the active screen
-select <id>                       select an employee
+select employee|order <id>        select an employee or an order
 set <property> <value>            set a screen property (FromDate, ToDate)
-add employee|order Name=value...  add an employee, or an order for the selected employee
-edit employee|order <id> Name=value...
-delete employee|order <id>
+add employee|order Name=value...  add and select an employee, or an order for the selected employee
+edit employee|order Name=value... change the selected employee or order (Name= leaves it empty)
+delete employee|order             delete the selected employee or order
 save                              save the active screen
 single employee|order <id>        look one up by Id (Single)
 find employee|order <id>          look one up by Id (SingleOrDefault)";
@@ -119,7 +119,8 @@ find employee|order <id>          look one up by Id (SingleOrDefault)";
         }
         else if (command == "select")
         {
-            Screen.EmployeeSet.SelectedItem = Find(Screen.EmployeeSet, words[1]);
+            dynamic collection = Collection(words[1]);
+            collection.SelectedItem = ((IEnumerable)collection).Cast<dynamic>().FirstOrDefault(e => e.Id == int.Parse(words[2])) ?? throw new ArgumentException("Not on the screen: " + words[1] + " " + words[2]);
             ShowScreen();
         }
         else if (command == "set")
@@ -140,16 +141,16 @@ find employee|order <id>          look one up by Id (SingleOrDefault)";
         }
         else if (command == "edit")
         {
-            object entity = Find(Collection(words[1]), words[2]);
-            Assign(entity, words.Skip(3));
+            object entity = Collection(words[1]).SelectedItem ?? throw new InvalidOperationException("No " + words[1] + " is selected.");
+            Assign(entity, words.Skip(2));
             Console.WriteLine("changed " + Describe(entity));
         }
         else if (command == "delete")
         {
             dynamic collection = Collection(words[1]);
-            collection.SelectedItem = Find(collection, words[2]);
+            string deleted = Describe(collection.SelectedItem ?? throw new InvalidOperationException("No " + words[1] + " is selected."));
             collection.DeleteSelected();
-            Console.WriteLine("deleted " + words[1] + " " + words[2]);
+            Console.WriteLine("deleted " + deleted);
         }
         else if (command == "save")
         {
@@ -206,11 +207,6 @@ find employee|order <id>          look one up by Id (SingleOrDefault)";
     private static dynamic Collection(string kind)
     {
         return kind == "employee" ? Screen.EmployeeSet : kind == "order" ? Screen.OrderCollection : throw new ArgumentException("Not employee or order: " + kind);
-    }
-
-    private static object Find(IEnumerable collection, string id)
-    {
-        return collection.Cast<dynamic>().FirstOrDefault(e => e.Id == int.Parse(id)) ?? throw new ArgumentException("Not on the screen: " + id);
     }
 
     /// <summary>Sets properties given as Name=value; an empty value sets nothing (null).</summary>
