@@ -280,23 +280,19 @@ namespace Microsoft.LightSwitch.Details.Framework.Client
     public abstract class ClientApplicationDetails<TApplication, TDetails, TPropertySet, TCommandSet, TMethodSet> : ClientApplicationDetails<TApplication, TDetails>
         where TPropertySet : DetailsSet, new() where TCommandSet : DetailsSet, new() where TMethodSet : DetailsSet, new()
     {
-        private TPropertySet properties;
-        private TCommandSet commands;
-        private TMethodSet methods;
-
         public TPropertySet Properties
         {
-            get { return NewSet(this, Property, ref this.properties); }
+            get { return this.Set<TPropertySet>(Property); }
         }
 
         public TCommandSet Commands
         {
-            get { return NewSet(this, Command, ref this.commands); }
+            get { return this.Set<TCommandSet>(Command); }
         }
 
         public TMethodSet Methods
         {
-            get { return NewSet(this, Method, ref this.methods); }
+            get { return this.Set<TMethodSet>(Method); }
         }
     }
 
@@ -444,23 +440,19 @@ namespace Microsoft.LightSwitch.Details.Framework.Client
     public abstract class ScreenDetails<TScreen, TDetails, TPropertySet, TCommandSet, TMethodSet> : ScreenDetails<TScreen, TDetails>
         where TPropertySet : DetailsSet, new() where TCommandSet : DetailsSet, new() where TMethodSet : DetailsSet, new()
     {
-        private TPropertySet properties;
-        private TCommandSet commands;
-        private TMethodSet methods;
-
         public TPropertySet Properties
         {
-            get { return NewSet(this, Property, ref this.properties); }
+            get { return this.Set<TPropertySet>(Property); }
         }
 
         public TCommandSet Commands
         {
-            get { return NewSet(this, Command, ref this.commands); }
+            get { return this.Set<TCommandSet>(Command); }
         }
 
         public TMethodSet Methods
         {
-            get { return NewSet(this, Method, ref this.methods); }
+            get { return this.Set<TMethodSet>(Method); }
         }
     }
 

@@ -98,6 +98,7 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
     public abstract class DetailsBase
     {
         internal const int Whole = 0, Property = 1, Command = 2, Method = 3;
+        private readonly Dictionary<int, DetailsSet> sets = new Dictionary<int, DetailsSet>();
         internal object Owner;
 
         internal IEnumerable<DetailsEntry> Entries
@@ -110,9 +111,15 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
             return this.Entries.Where(e => e.Kind == kind).Select(e => e.Item(this)).ToList();
         }
 
-        internal static TSet NewSet<TSet>(DetailsBase details, int kind, ref TSet set) where TSet : DetailsSet, new()
+        /// <summary>The properties, commands or methods of this instance.</summary>
+        internal TSet Set<TSet>(int kind) where TSet : DetailsSet, new()
         {
-            return set ?? (set = new TSet { Details = details, Kind = kind });
+            DetailsSet set;
+            if (!this.sets.TryGetValue(kind, out set))
+            {
+                this.sets[kind] = set = new TSet { Details = this };
+            }
+            return (TSet)set;
         }
 
         internal static DetailsBase Of(object owner)
@@ -122,20 +129,9 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
     }
 
     /// <summary>The properties, commands or methods of one details instance.</summary>
-    public abstract class DetailsSet : IEnumerable<DetailsItem>
+    public abstract class DetailsSet
     {
         internal DetailsBase Details;
-        internal int Kind;
-
-        public IEnumerator<DetailsItem> GetEnumerator()
-        {
-            return this.Details.Items(this.Kind).GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return this.GetEnumerator();
-        }
     }
 
     public abstract class DetailsSet<TOwner, TDetails> : DetailsSet
@@ -214,11 +210,9 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
 
     public abstract class DataWorkspaceDetails<TDataWorkspace, TDetails, TPropertySet> : DataWorkspaceDetails<TDataWorkspace, TDetails> where TPropertySet : DetailsSet, new()
     {
-        private TPropertySet properties;
-
         public TPropertySet Properties
         {
-            get { return NewSet(this, Property, ref this.properties); }
+            get { return this.Set<TPropertySet>(Property); }
         }
     }
 
@@ -253,17 +247,14 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
     public abstract class DataServiceDetails<TDataService, TDetails, TPropertySet, TMethodSet> : DataServiceDetails<TDataService, TDetails>
         where TPropertySet : DetailsSet, new() where TMethodSet : DetailsSet, new()
     {
-        private TPropertySet properties;
-        private TMethodSet methods;
-
         public TPropertySet Properties
         {
-            get { return NewSet(this, Property, ref this.properties); }
+            get { return this.Set<TPropertySet>(Property); }
         }
 
         public TMethodSet Methods
         {
-            get { return NewSet(this, Method, ref this.methods); }
+            get { return this.Set<TMethodSet>(Method); }
         }
     }
 
@@ -436,10 +427,6 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
     public abstract class EntityDetails<TEntity, TDetails, TImplementation, TPropertySet, TCommandSet, TMethodSet> : EntityDetails<TEntity, TDetails>
         where TPropertySet : DetailsSet, new() where TCommandSet : DetailsSet, new() where TMethodSet : DetailsSet, new()
     {
-        private TPropertySet properties;
-        private TCommandSet commands;
-        private TMethodSet methods;
-
         public TImplementation ImplementationEntity
         {
             get { return (TImplementation)this.Implementation; }
@@ -447,17 +434,17 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
 
         public TPropertySet Properties
         {
-            get { return NewSet(this, Property, ref this.properties); }
+            get { return this.Set<TPropertySet>(Property); }
         }
 
         public TCommandSet Commands
         {
-            get { return NewSet(this, Command, ref this.commands); }
+            get { return this.Set<TCommandSet>(Command); }
         }
 
         public TMethodSet Methods
         {
-            get { return NewSet(this, Method, ref this.methods); }
+            get { return this.Set<TMethodSet>(Method); }
         }
 
         /// <summary>The business entity of a reference; the first time it is empty, its entity set is loaded and it is read again.</summary>
@@ -661,108 +648,121 @@ namespace Microsoft.LightSwitch.Details.Framework
         }
     }
 
-    public class EntityStorageProperty<TEntity, TDetails, TValue> : DetailsItem
+    /// <summary>A property whose value lives in the implementation entity, read and written through its entry.</summary>
+    public abstract class EntityValueProperty<TEntity, TDetails, TValue> : DetailsItem
     {
         internal TValue Value
         {
             get
             {
-                return ((Entry)this.ItemEntry).Get((TDetails)(object)this.Details);
+                return ((IEntityValueEntry<TEntity, TDetails, TValue>)this.ItemEntry).Get((TDetails)(object)this.Details);
             }
             set
             {
-                var entry = (Entry)this.ItemEntry;
-                Entities.CheckWritable(entry.ComputeIsReadOnly((TEntity)this.Details.Owner), this.Name);
+                var entry = (IEntityValueEntry<TEntity, TDetails, TValue>)this.ItemEntry;
+                Entities.CheckWritable(entry.IsReadOnly((TEntity)this.Details.Owner), this.Name);
                 entry.Set((TDetails)(object)this.Details, value);
-            }
-        }
-
-        public sealed class Data : EntityStorageProperty<TEntity, TDetails, TValue>
-        {
-        }
-
-        public sealed class Entry : DetailsSetEntry<TEntity, TDetails, Data>, IEntityPropertyEntry
-        {
-            internal readonly Func<TEntity, bool> ComputeIsReadOnly;
-            internal readonly Func<TDetails, TValue> Get;
-            internal readonly Action<TDetails, TValue> Set;
-            private readonly Action<TEntity, EntityValidationResultsBuilder> validate;
-            private readonly Action<TEntity> onValueChanged;
-
-            public Entry(string name, DetailsStub<TDetails, Data> stub, Func<TEntity, bool> computeIsReadOnly, Action<TEntity, EntityValidationResultsBuilder> validate, Func<TDetails, TValue> getImplementationValue, Action<TDetails, TValue> setImplementationValue, Action<TEntity> onValueChanged)
-                : base(name, DetailsBase.Property, stub)
-            {
-                this.ComputeIsReadOnly = computeIsReadOnly;
-                this.validate = validate;
-                this.Get = getImplementationValue;
-                this.Set = setImplementationValue;
-                this.onValueChanged = onValueChanged;
-            }
-
-            void IEntityPropertyEntry.Validate(object entity, EntityValidationResultsBuilder results)
-            {
-                this.validate((TEntity)entity, results);
-            }
-
-            void IEntityPropertyEntry.Changed(DetailsBase details)
-            {
-                this.onValueChanged((TEntity)details.Owner);
             }
         }
     }
 
-    public class EntityReferenceProperty<TEntity, TDetails, TValue> : DetailsItem
+    internal interface IEntityValueEntry<TEntity, TDetails, TValue>
+    {
+        bool IsReadOnly(TEntity entity);
+
+        TValue Get(TDetails details);
+
+        void Set(TDetails details, TValue value);
+    }
+
+    public abstract class EntityValueEntry<TEntity, TDetails, TValue, TData> : DetailsSetEntry<TEntity, TDetails, TData>, IEntityPropertyEntry, IEntityValueEntry<TEntity, TDetails, TValue>
+        where TData : DetailsItem, new()
+    {
+        private readonly Func<TEntity, bool> computeIsReadOnly;
+        private readonly Action<TEntity, EntityValidationResultsBuilder> validate;
+        private readonly Func<TDetails, TValue> getImplementationValue;
+        private readonly Action<TDetails, TValue> setImplementationValue;
+        private readonly Action<TEntity> onValueChanged;
+
+        internal EntityValueEntry(string name, DetailsStub<TDetails, TData> stub, Func<TEntity, bool> computeIsReadOnly, Action<TEntity, EntityValidationResultsBuilder> validate, Func<TDetails, TValue> getImplementationValue, Action<TDetails, TValue> setImplementationValue, Action<TEntity> onValueChanged)
+            : base(name, DetailsBase.Property, stub)
+        {
+            this.computeIsReadOnly = computeIsReadOnly;
+            this.validate = validate;
+            this.getImplementationValue = getImplementationValue;
+            this.setImplementationValue = setImplementationValue;
+            this.onValueChanged = onValueChanged;
+        }
+
+        bool IEntityValueEntry<TEntity, TDetails, TValue>.IsReadOnly(TEntity entity)
+        {
+            return this.computeIsReadOnly(entity);
+        }
+
+        TValue IEntityValueEntry<TEntity, TDetails, TValue>.Get(TDetails details)
+        {
+            return this.getImplementationValue(details);
+        }
+
+        void IEntityValueEntry<TEntity, TDetails, TValue>.Set(TDetails details, TValue value)
+        {
+            this.setImplementationValue(details, value);
+        }
+
+        void IEntityPropertyEntry.Validate(object entity, EntityValidationResultsBuilder results)
+        {
+            this.validate((TEntity)entity, results);
+        }
+
+        void IEntityPropertyEntry.Changed(DetailsBase details)
+        {
+            this.Changed(details);
+        }
+
+        internal virtual void Changed(DetailsBase details)
+        {
+            this.onValueChanged((TEntity)details.Owner);
+        }
+    }
+
+    public class EntityStorageProperty<TEntity, TDetails, TValue> : EntityValueProperty<TEntity, TDetails, TValue>
+    {
+        public sealed class Data : EntityStorageProperty<TEntity, TDetails, TValue>
+        {
+        }
+
+        public sealed class Entry : EntityValueEntry<TEntity, TDetails, TValue, Data>
+        {
+            public Entry(string name, DetailsStub<TDetails, Data> stub, Func<TEntity, bool> computeIsReadOnly, Action<TEntity, EntityValidationResultsBuilder> validate, Func<TDetails, TValue> getImplementationValue, Action<TDetails, TValue> setImplementationValue, Action<TEntity> onValueChanged)
+                : base(name, stub, computeIsReadOnly, validate, getImplementationValue, setImplementationValue, onValueChanged)
+            {
+            }
+        }
+    }
+
+    public class EntityReferenceProperty<TEntity, TDetails, TValue> : EntityValueProperty<TEntity, TDetails, TValue>
     {
         /// <summary>Whether the entity set was loaded to find the reference since it last changed.</summary>
         internal bool Loaded;
-
-        internal TValue Value
-        {
-            get
-            {
-                return ((Entry)this.ItemEntry).Get((TDetails)(object)this.Details);
-            }
-            set
-            {
-                var entry = (Entry)this.ItemEntry;
-                Entities.CheckWritable(entry.ComputeIsReadOnly((TEntity)this.Details.Owner), this.Name);
-                entry.Set((TDetails)(object)this.Details, value);
-            }
-        }
 
         public sealed class Data : EntityReferenceProperty<TEntity, TDetails, TValue>
         {
         }
 
-        public sealed class Entry : DetailsSetEntry<TEntity, TDetails, Data>, IEntityPropertyEntry
+        public sealed class Entry : EntityValueEntry<TEntity, TDetails, TValue, Data>
         {
-            internal readonly Func<TEntity, bool> ComputeIsReadOnly;
-            internal readonly Func<TDetails, TValue> Get;
-            internal readonly Action<TDetails, TValue> Set;
-            private readonly Action<TEntity, EntityValidationResultsBuilder> validate;
             private readonly Action<TDetails> refresh;
-            private readonly Action<TEntity> onValueChanged;
 
             public Entry(string name, DetailsStub<TDetails, Data> stub, Func<TEntity, bool> computeIsReadOnly, Action<TEntity, EntityValidationResultsBuilder> validate, Func<TDetails, TValue> getImplementationValue, Action<TDetails, TValue> setImplementationValue, Action<TDetails> refresh, Action<TEntity> onValueChanged)
-                : base(name, DetailsBase.Property, stub)
+                : base(name, stub, computeIsReadOnly, validate, getImplementationValue, setImplementationValue, onValueChanged)
             {
-                this.ComputeIsReadOnly = computeIsReadOnly;
-                this.validate = validate;
-                this.Get = getImplementationValue;
-                this.Set = setImplementationValue;
                 this.refresh = refresh;
-                this.onValueChanged = onValueChanged;
             }
 
-            void IEntityPropertyEntry.Validate(object entity, EntityValidationResultsBuilder results)
-            {
-                this.validate((TEntity)entity, results);
-            }
-
-            void IEntityPropertyEntry.Changed(DetailsBase details)
+            internal override void Changed(DetailsBase details)
             {
                 this.refresh((TDetails)(object)details);
-                this.onValueChanged((TEntity)details.Owner);
+                base.Changed(details);
             }
         }
     }

@@ -147,23 +147,19 @@ namespace Microsoft.LightSwitch.Details.Framework.Server
     public abstract class ServerApplicationDetails<TApplication, TDetails, TPropertySet, TCommandSet, TMethodSet> : ServerApplicationDetails<TApplication, TDetails>
         where TPropertySet : DetailsSet, new() where TCommandSet : DetailsSet, new() where TMethodSet : DetailsSet, new()
     {
-        private TPropertySet properties;
-        private TCommandSet commands;
-        private TMethodSet methods;
-
         public TPropertySet Properties
         {
-            get { return NewSet(this, Property, ref this.properties); }
+            get { return this.Set<TPropertySet>(Property); }
         }
 
         public TCommandSet Commands
         {
-            get { return NewSet(this, Command, ref this.commands); }
+            get { return this.Set<TCommandSet>(Command); }
         }
 
         public TMethodSet Methods
         {
-            get { return NewSet(this, Method, ref this.methods); }
+            get { return this.Set<TMethodSet>(Method); }
         }
     }
 

@@ -250,7 +250,7 @@ namespace System.ServiceModel.DomainServices.Client
 namespace System.ServiceModel.DomainServices.Client.ApplicationServices
 {
     /// <summary>Signing in is not part of this stand-in; the type only answers the namespace's use.</summary>
-    public abstract class AuthenticationService
+    internal abstract class AuthenticationService
     {
     }
 }
