@@ -154,7 +154,7 @@ find employee|order <id>          look one up by Id (SingleOrDefault)";
         }
         else if (command == "save")
         {
-            application.Details.ActiveScreen.Save();
+            ((IScreenObject)Screen).Save();
             Console.WriteLine("saved");
             ShowScreen();
         }
@@ -176,7 +176,7 @@ find employee|order <id>          look one up by Id (SingleOrDefault)";
 
     private static void ShowScreen()
     {
-        IScreenObject screen = application.Details.ActiveScreen;
+        IScreenObject screen = Screen;
         Console.WriteLine("Screen " + screen.Name);
         foreach (PropertyInfo property in screen.GetType().GetProperties().Where(p => p.Name != "Details" && p.Name != "Name"))
         {
