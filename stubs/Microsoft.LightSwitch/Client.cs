@@ -742,7 +742,7 @@ namespace Microsoft.LightSwitch.Client.Internal
         internal List<Entity> Query(string queryName, object[] arguments, IEnumerable<string> includes, List<Entity> included)
         {
             Type clientType = this.contract.GetMethod("End" + queryName).ReturnType.GetGenericArguments()[0];
-            var results = (IEnumerable)Call(this.NewService(), queryName, new object[] { string.Empty }.Concat(arguments).ToArray());
+            var results = (IEnumerable)ServerCalls.Call(this.NewService(), queryName, new object[] { string.Empty }.Concat(arguments).ToArray());
             var roots = new List<Entity>();
             foreach (object result in results)
             {
@@ -762,7 +762,7 @@ namespace Microsoft.LightSwitch.Client.Internal
 
         internal object Invoke(string operationName, params object[] arguments)
         {
-            return Call(this.NewService(), operationName, arguments);
+            return ServerCalls.Call(this.NewService(), operationName, arguments);
         }
 
         /// <summary>
@@ -818,19 +818,6 @@ namespace Microsoft.LightSwitch.Client.Internal
             catch (TargetInvocationException e)
             {
                 ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-            }
-        }
-
-        private static object Call(object service, string operationName, object[] arguments)
-        {
-            try
-            {
-                return service.GetType().GetMethod(operationName).Invoke(service, arguments);
-            }
-            catch (TargetInvocationException e)
-            {
-                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                throw;
             }
         }
     }
