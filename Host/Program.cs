@@ -136,7 +136,15 @@ find employee|order <id>          look one up by Id (SingleOrDefault)";
             {
                 ((Order)entity).Employee = Screen.EmployeeSet.SelectedItem;
             }
-            Assign(entity, words.Skip(2));
+            try
+            {
+                Assign(entity, words.Skip(2));
+            }
+            catch
+            {
+                Collection(words[1]).DeleteSelected();
+                throw;
+            }
             Console.WriteLine("added " + Describe(entity));
         }
         else if (command == "edit")
