@@ -96,6 +96,24 @@ namespace LightSwitchApplication.Tests
         }
 
         [Fact]
+        public void OrderWithoutEmployeeIsRefusedAndAnEmployeeIsDeletedOnlyWithItsOrders()
+        {
+            var orphan = new StoredOrder { OrderDate = new DateTime(2024, 4, 1) };
+            Assert.Throws<ConstraintException>(() => Submit(new ChangeSetEntry(orphan, null, DomainOperation.Insert)));
+            Assert.Null(ServerData().OrderSet_SingleOrDefault(orphan.Id));
+
+            var employee = new StoredEmployee { LastName = "Kept", FirstName = "Kim" };
+            var order = new StoredOrder { OrderDate = new DateTime(2024, 4, 2), Employee = employee };
+            Submit(new ChangeSetEntry(employee, null, DomainOperation.Insert), new ChangeSetEntry(order, null, DomainOperation.Insert));
+            Assert.Throws<ConstraintException>(() => Submit(new ChangeSetEntry(new StoredEmployee { Id = employee.Id, LastName = "Kept", FirstName = "Kim" }, null, DomainOperation.Delete)));
+            Assert.NotNull(ServerData().EmployeeSet_SingleOrDefault(employee.Id));
+
+            Submit(new ChangeSetEntry(new StoredOrder { Id = order.Id, OrderDate = order.OrderDate, Employee_Order = employee.Id }, null, DomainOperation.Delete),
+                new ChangeSetEntry(new StoredEmployee { Id = employee.Id, LastName = "Kept", FirstName = "Kim" }, null, DomainOperation.Delete));
+            Assert.Null(ServerData().EmployeeSet_SingleOrDefault(employee.Id));
+        }
+
+        [Fact]
         public void CanInformationCombinesTheEntitySetEntries()
         {
             var service = new DomainService();
