@@ -131,7 +131,8 @@ find employee|order <id>          look one up by Id (SingleOrDefault)";
         }
         else if (command == "add")
         {
-            object entity = Collection(words[1]).AddNew();
+            dynamic collection = Collection(words[1]);
+            object entity = collection.AddNew();
             if (entity is Order)
             {
                 ((Order)entity).Employee = Screen.EmployeeSet.SelectedItem;
@@ -142,7 +143,7 @@ find employee|order <id>          look one up by Id (SingleOrDefault)";
             }
             catch
             {
-                Collection(words[1]).DeleteSelected();
+                collection.DeleteSelected();
                 throw;
             }
             Console.WriteLine("added " + Describe(entity));
