@@ -172,6 +172,9 @@ namespace Microsoft.LightSwitch.Framework.Client
 
         internal List<T> Items = new List<T>();
 
+        /// <summary>The entities added through this collection: each load keeps those still new that its query lets through.</summary>
+        internal readonly List<T> Added = new List<T>();
+
         private IScreenRuntime Screen
         {
             get { return (IScreenRuntime)this.property.Details; }
@@ -197,6 +200,7 @@ namespace Microsoft.LightSwitch.Framework.Client
         public T AddNew()
         {
             var entity = (T)this.Screen.EntitySet(typeof(T)).AddNew();
+            this.Added.Add(entity);
             this.Items.Add(entity);
             this.SelectedItem = entity;
             return entity;
@@ -484,7 +488,7 @@ namespace Microsoft.LightSwitch.Details.Framework.Client
 
         /// <summary>
         /// Runs the CreateQuery entry with the screen properties that the definition binds to its
-        /// parameters, keeping the new entities not saved yet that the query's filters let through;
+        /// parameters, keeping the new entities added through it, not saved yet, that the query's filters let through;
         /// the selected entity stays selected if it is still there.
         /// </summary>
         void IScreenCollection.Load()
@@ -496,7 +500,7 @@ namespace Microsoft.LightSwitch.Details.Framework.Client
             {
                 var query = (IQuerySource<T>)entry.CreateQuery((TDetails)(object)details, args);
                 List<T> loaded = query == null ? new List<T>() : query.Query.ToList();
-                this.Value.Items = loaded.Concat(this.Value.Items.Where(e => query != null && Entities.IsNew(e) && query.Query.Accepts(e))).ToList();
+                this.Value.Items = loaded.Concat(this.Value.Added.Where(e => query != null && Entities.IsNew(e) && query.Query.Accepts(e))).ToList();
             }
             catch
             {

@@ -23,6 +23,7 @@ namespace LightSwitchApplication.Tests
         public void ListDetailShowsTheOrdersOfTheSelectedEmployee()
         {
             int id = Parts.SaveEmployee("Screen", new DateTime(2024, 1, 5), new DateTime(2024, 3, 10));
+            int other = Parts.SaveEmployee("Other");
             Application.ShowEmployeeSetListDetail();
             ListDetail screen = Active<ListDetail>();
             Assert.Empty(screen.OrderCollection);
@@ -31,6 +32,12 @@ namespace LightSwitchApplication.Tests
 
             Assert.Equal(2, screen.OrderCollection.Count());
             Assert.All(screen.OrderCollection, o => Assert.Equal(id, o.Employee.Id));
+
+            Order added = screen.OrderCollection.AddNew();
+            added.Employee = screen.EmployeeSet.SelectedItem;
+            screen.EmployeeSet.SelectedItem = screen.EmployeeSet.Single(e => e.Id == other);
+            screen.EmployeeSet.SelectedItem = screen.EmployeeSet.Single(e => e.Id == id);
+            Assert.Contains(added, screen.OrderCollection);
         }
 
         [Fact]
