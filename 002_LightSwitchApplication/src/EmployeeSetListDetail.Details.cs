@@ -12,7 +12,6 @@ namespace LightSwitchApplication
     using Microsoft.LightSwitch.Details;
     using Microsoft.LightSwitch.Details.Framework;
     using Microsoft.LightSwitch.Details.Framework.Base;
-    using Microsoft.LightSwitch.Details.Framework.Client;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "10.0.0.0")]
     public sealed class EmployeeSetListDetail : Microsoft.LightSwitch.Framework.Client.ScreenObject<EmployeeSetListDetail, EmployeeSetListDetail.DetailsClass>

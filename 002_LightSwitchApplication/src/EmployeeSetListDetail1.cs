@@ -234,12 +234,12 @@ namespace LightSwitchApplication
             [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
             [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "10.0.0.0")]
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            public sealed new class PropertySet : Microsoft.LightSwitch.Details.Framework.Client.ScreenPropertySet<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass>
+            public sealed class PropertySet : Microsoft.LightSwitch.Details.Framework.Client.ScreenPropertySet<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass>
             {
                 /// <summary>
                 /// No documentation on this member.
                 /// </summary>
-                public new Microsoft.LightSwitch.Details.Framework.Client.ScreenCollectionProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, global::LightSwitchApplication.Employee> EmployeeSet
+                public Microsoft.LightSwitch.Details.Framework.Client.ScreenCollectionProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, global::LightSwitchApplication.Employee> EmployeeSet
                 {
                     get
                     {
@@ -250,7 +250,7 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// No documentation on this member.
                 /// </summary>
-                public new Microsoft.LightSwitch.Details.Framework.Client.ScreenCollectionProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, global::LightSwitchApplication.Order> OrderCollection
+                public Microsoft.LightSwitch.Details.Framework.Client.ScreenCollectionProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, global::LightSwitchApplication.Order> OrderCollection
                 {
                     get
                     {
@@ -261,7 +261,7 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// No documentation on this member.
                 /// </summary>
-                public new Microsoft.LightSwitch.Details.Framework.Client.ScreenLocalProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, System.DateTime> FromDate
+                public Microsoft.LightSwitch.Details.Framework.Client.ScreenLocalProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, System.DateTime> FromDate
                 {
                     get
                     {
@@ -272,7 +272,7 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// No documentation on this member.
                 /// </summary>
-                public new Microsoft.LightSwitch.Details.Framework.Client.ScreenLocalProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, System.DateTime> ToDate
+                public Microsoft.LightSwitch.Details.Framework.Client.ScreenLocalProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, System.DateTime> ToDate
                 {
                     get
                     {
@@ -287,7 +287,7 @@ namespace LightSwitchApplication
             [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
             [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "10.0.0.0")]
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            public sealed new class CommandSet : Microsoft.LightSwitch.Details.Framework.Client.ScreenCommandSet<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass>
+            public sealed class CommandSet : Microsoft.LightSwitch.Details.Framework.Client.ScreenCommandSet<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass>
             {
             }
             
@@ -297,7 +297,7 @@ namespace LightSwitchApplication
             [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
             [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "10.0.0.0")]
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            public sealed new class MethodSet : Microsoft.LightSwitch.Details.Framework.Client.ScreenMethodSet<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass>
+            public sealed class MethodSet : Microsoft.LightSwitch.Details.Framework.Client.ScreenMethodSet<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass>
             {
             }
             

@@ -46,7 +46,7 @@ namespace LightSwitchApplication
             {
             }
 
-            public PropertySet Properties
+            public new PropertySet Properties
             {
                 get
                 {
@@ -54,7 +54,7 @@ namespace LightSwitchApplication
                 }
             }
             
-            public CommandSet Commands
+            public new CommandSet Commands
             {
                 get
                 {
@@ -62,7 +62,7 @@ namespace LightSwitchApplication
                 }
             }
             
-            public MethodSet Methods
+            public new MethodSet Methods
             {
                 get
                 {

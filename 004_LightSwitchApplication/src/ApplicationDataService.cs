@@ -41,7 +41,7 @@ namespace LightSwitchApplication
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
         [System.Diagnostics.DebuggerNonUserCode()]
-        public static class DetailsClass
+        public new static class DetailsClass
         {
             
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
