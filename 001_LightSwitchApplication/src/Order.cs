@@ -53,7 +53,7 @@ namespace LightSwitchApplication
         {
             get
             {
-                return (LightSwitchApplication.DataWorkspace)(object)((ObjectWithDetails<Microsoft.LightSwitch.Framework.EntitySet<Order>, Microsoft.LightSwitch.Details.Framework.EntitySetDetails<Order>>)((EntityDetails<Order, Order.DetailsClass>)this.Details).EntitySet).Details.DataService.Details.DataWorkspace;
+                return (LightSwitchApplication.DataWorkspace)((ObjectWithDetails<Microsoft.LightSwitch.Framework.EntitySet<Order>, Microsoft.LightSwitch.Details.Framework.EntitySetDetails<Order>>)((EntityDetails<Order, Order.DetailsClass>)this.Details).EntitySet).Details.DataService.Details.DataWorkspace;
             }
         }
 

@@ -200,7 +200,7 @@ private static readonly Microsoft.LightSwitch.Details.Framework.Base.Application
             {
                 get
                 {
-                    return ((Microsoft.LightSwitch.Details.Framework.Base.ApplicationCommand<global::LightSwitchApplication.Application, global::LightSwitchApplication.Application.DetailsClass>)(base.GetItem(((Microsoft.LightSwitch.Details.Framework.Base.DetailsSetEntry<global::LightSwitchApplication.Application, global::LightSwitchApplication.Application.DetailsClass>)(global::LightSwitchApplication.Application.DetailsClass.CommandSetProperties.ShowEmployeeSetListDetail)))));
+                    return ((Microsoft.LightSwitch.Details.Framework.Base.ApplicationCommand<global::LightSwitchApplication.Application, global::LightSwitchApplication.Application.DetailsClass>)(base.GetItem(global::LightSwitchApplication.Application.DetailsClass.CommandSetProperties.ShowEmployeeSetListDetail)));
                 }
             }
             
@@ -208,7 +208,7 @@ private static readonly Microsoft.LightSwitch.Details.Framework.Base.Application
             {
                 get
                 {
-                    return ((Microsoft.LightSwitch.Details.Framework.Base.ApplicationCommand<global::LightSwitchApplication.Application, global::LightSwitchApplication.Application.DetailsClass>)(base.GetItem(((Microsoft.LightSwitch.Details.Framework.Base.DetailsSetEntry<global::LightSwitchApplication.Application, global::LightSwitchApplication.Application.DetailsClass>)(global::LightSwitchApplication.Application.DetailsClass.CommandSetProperties.ShowEmployeeSetListDetail1)))));
+                    return ((Microsoft.LightSwitch.Details.Framework.Base.ApplicationCommand<global::LightSwitchApplication.Application, global::LightSwitchApplication.Application.DetailsClass>)(base.GetItem(global::LightSwitchApplication.Application.DetailsClass.CommandSetProperties.ShowEmployeeSetListDetail1)));
                 }
             }
         #region CommandSet()
@@ -270,7 +270,7 @@ private static readonly Microsoft.LightSwitch.Details.Framework.Base.Application
             {
                 get
                 {
-                    return ((Microsoft.LightSwitch.Details.Framework.ApplicationMethod<global::LightSwitchApplication.Application, global::LightSwitchApplication.Application.DetailsClass>)(base.GetItem(((Microsoft.LightSwitch.Details.Framework.Base.DetailsSetEntry<global::LightSwitchApplication.Application, global::LightSwitchApplication.Application.DetailsClass>)(global::LightSwitchApplication.Application.DetailsClass.MethodSetProperties.ShowEmployeeSetListDetail)))));
+                    return ((Microsoft.LightSwitch.Details.Framework.ApplicationMethod<global::LightSwitchApplication.Application, global::LightSwitchApplication.Application.DetailsClass>)(base.GetItem(global::LightSwitchApplication.Application.DetailsClass.MethodSetProperties.ShowEmployeeSetListDetail)));
                 }
             }
             
@@ -278,7 +278,7 @@ private static readonly Microsoft.LightSwitch.Details.Framework.Base.Application
             {
                 get
                 {
-                    return ((Microsoft.LightSwitch.Details.Framework.ApplicationMethod<global::LightSwitchApplication.Application, global::LightSwitchApplication.Application.DetailsClass>)(base.GetItem(((Microsoft.LightSwitch.Details.Framework.Base.DetailsSetEntry<global::LightSwitchApplication.Application, global::LightSwitchApplication.Application.DetailsClass>)(global::LightSwitchApplication.Application.DetailsClass.MethodSetProperties.ShowEmployeeSetListDetail1)))));
+                    return ((Microsoft.LightSwitch.Details.Framework.ApplicationMethod<global::LightSwitchApplication.Application, global::LightSwitchApplication.Application.DetailsClass>)(base.GetItem(global::LightSwitchApplication.Application.DetailsClass.MethodSetProperties.ShowEmployeeSetListDetail1)));
                 }
             }
         #region MethodSet()

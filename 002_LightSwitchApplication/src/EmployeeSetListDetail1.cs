@@ -219,7 +219,7 @@ namespace LightSwitchApplication
                 {
                     return null;
                 }
-                _OrderQuery = ((Microsoft.LightSwitch.IDataServiceQueryable<global::LightSwitchApplication.Order>)(((Microsoft.LightSwitch.Details.ILoadableProperty)(((Microsoft.LightSwitch.Framework.Base.ObjectWithDetails<global::LightSwitchApplication.Employee, global::LightSwitchApplication.Employee.DetailsClass>)(this.Screen.EmployeeSet.SelectedItem)).Details.Properties.OrderCollection)).Loader));
+                _OrderQuery = ((Microsoft.LightSwitch.IDataServiceQueryable<global::LightSwitchApplication.Order>)(((Microsoft.LightSwitch.Details.ILoadableProperty)(this.Screen.EmployeeSet.SelectedItem.Details.Properties.OrderCollection)).Loader));
                 if ((_OrderQuery == null))
                 {
                     return null;
@@ -243,7 +243,7 @@ namespace LightSwitchApplication
                 {
                     get
                     {
-                        return ((Microsoft.LightSwitch.Details.Framework.Client.ScreenCollectionProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, global::LightSwitchApplication.Employee>)(this.GetItem(((Microsoft.LightSwitch.Details.Framework.Base.DetailsSetEntry<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass>)(EmployeeSetListDetail1.DetailsClass.PropertySetProperties.EmployeeSet)))));
+                        return ((Microsoft.LightSwitch.Details.Framework.Client.ScreenCollectionProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, global::LightSwitchApplication.Employee>)(this.GetItem(EmployeeSetListDetail1.DetailsClass.PropertySetProperties.EmployeeSet)));
                     }
                 }
 
@@ -254,7 +254,7 @@ namespace LightSwitchApplication
                 {
                     get
                     {
-                        return ((Microsoft.LightSwitch.Details.Framework.Client.ScreenCollectionProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, global::LightSwitchApplication.Order>)(this.GetItem(((Microsoft.LightSwitch.Details.Framework.Base.DetailsSetEntry<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass>)(EmployeeSetListDetail1.DetailsClass.PropertySetProperties.OrderCollection)))));
+                        return ((Microsoft.LightSwitch.Details.Framework.Client.ScreenCollectionProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, global::LightSwitchApplication.Order>)(this.GetItem(EmployeeSetListDetail1.DetailsClass.PropertySetProperties.OrderCollection)));
                     }
                 }
 
@@ -265,7 +265,7 @@ namespace LightSwitchApplication
                 {
                     get
                     {
-                        return ((Microsoft.LightSwitch.Details.Framework.Client.ScreenLocalProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, System.DateTime>)(this.GetItem(((Microsoft.LightSwitch.Details.Framework.Base.DetailsSetEntry<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass>)(EmployeeSetListDetail1.DetailsClass.PropertySetProperties.FromDate)))));
+                        return ((Microsoft.LightSwitch.Details.Framework.Client.ScreenLocalProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, System.DateTime>)(this.GetItem(EmployeeSetListDetail1.DetailsClass.PropertySetProperties.FromDate)));
                     }
                 }
 
@@ -276,7 +276,7 @@ namespace LightSwitchApplication
                 {
                     get
                     {
-                        return ((Microsoft.LightSwitch.Details.Framework.Client.ScreenLocalProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, System.DateTime>)(this.GetItem(((Microsoft.LightSwitch.Details.Framework.Base.DetailsSetEntry<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass>)(EmployeeSetListDetail1.DetailsClass.PropertySetProperties.ToDate)))));
+                        return ((Microsoft.LightSwitch.Details.Framework.Client.ScreenLocalProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, System.DateTime>)(this.GetItem(EmployeeSetListDetail1.DetailsClass.PropertySetProperties.ToDate)));
                     }
                 }
             }

@@ -50,7 +50,7 @@ namespace LightSwitchApplication
             {
                 get
                 {
-                    return ((LightSwitchApplication.Application.DetailsClass.PropertySet)(base.Properties));
+                    return base.Properties;
                 }
             }
             
@@ -58,7 +58,7 @@ namespace LightSwitchApplication
             {
                 get
                 {
-                    return ((LightSwitchApplication.Application.DetailsClass.CommandSet)(base.Commands));
+                    return base.Commands;
                 }
             }
             
@@ -66,7 +66,7 @@ namespace LightSwitchApplication
             {
                 get
                 {
-                    return ((LightSwitchApplication.Application.DetailsClass.MethodSet)(base.Methods));
+                    return base.Methods;
                 }
             }
             

@@ -572,7 +572,7 @@ namespace Microsoft.LightSwitch.Details.Framework
                 if (this.value == null)
                 {
                     IRuntimeApplication application = ((DataWorkspaceDetails<TDataWorkspace, TDetails>)this.Details).Application;
-                    var dataService = (IDataService)application.DataServiceFactory.CreateDataService(typeof(TDataService));
+                    var dataService = application.DataServiceFactory.CreateDataService(typeof(TDataService));
                     var details = (IDataServiceRuntime)dataService.Details;
                     details.DataWorkspace = (IDataWorkspace)this.Details.Owner;
                     details.Application = application;

@@ -290,7 +290,7 @@ namespace System.ServiceModel.DomainServices.Server
 
         public T GetOriginal<T>(T clientEntity) where T : class
         {
-            return this.Entries.Where(e => e.Entity == (object)clientEntity).Select(e => (T)(object)e.OriginalEntity).FirstOrDefault();
+            return this.Entries.Where(e => e.Entity == clientEntity).Select(e => (T)e.OriginalEntity).FirstOrDefault();
         }
     }
 }

@@ -39,7 +39,7 @@ namespace LightSwitchApplication.Implementation
         {
             if (typeof(TDataService) == typeof(LightSwitchApplication.ApplicationData))
             {
-                return new LightSwitchApplication.Implementation.ApplicationDataServiceImplementation((Microsoft.LightSwitch.IDataService)(object)dataService);
+                return new LightSwitchApplication.Implementation.ApplicationDataServiceImplementation((Microsoft.LightSwitch.IDataService)dataService);
             }
             return base.CreateDataServiceImplementation<TDataService>(dataService);
         }
