@@ -162,8 +162,7 @@ namespace LightSwitchApplication
             
             private static bool __Employee_AllowSaveWithErrors(LightSwitchApplication.Employee e)
             {
-                bool result = false;
-                return result;
+                return false;
             }
             
             public DetailsClass()
@@ -271,8 +270,7 @@ namespace LightSwitchApplication
                 
                 private static bool _Id_ComputeIsReadOnly(Employee e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 
                 private static void _Id_Validate(Employee e, Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -300,8 +298,7 @@ namespace LightSwitchApplication
                 
                 private static bool _LastName_ComputeIsReadOnly(Employee e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 
                 private static void _LastName_Validate(Employee e, Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -329,8 +326,7 @@ namespace LightSwitchApplication
                 
                 private static bool _FirstName_ComputeIsReadOnly(Employee e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 
                 private static void _FirstName_Validate(Employee e, Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -358,8 +354,7 @@ namespace LightSwitchApplication
                 
                 private static bool _Email_ComputeIsReadOnly(Employee e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 
                 private static void _Email_Validate(Employee e, Microsoft.LightSwitch.EntityValidationResultsBuilder r)

@@ -110,8 +110,7 @@ namespace LightSwitchApplication
 
             private static bool __Order_AllowSaveWithErrors(Order e)
             {
-                bool allowSaveWithErrors = false;
-                return allowSaveWithErrors;
+                return false;
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -242,8 +241,7 @@ namespace LightSwitchApplication
 
                 private static bool _Id_ComputeIsReadOnly(Order e)
                 {
-                    bool isReadOnly = false;
-                    return isReadOnly;
+                    return false;
                 }
 
                 private static void _Id_Validate(Order e, EntityValidationResultsBuilder r)
@@ -271,8 +269,7 @@ namespace LightSwitchApplication
 
                 private static bool _OrderDate_ComputeIsReadOnly(Order e)
                 {
-                    bool isReadOnly = false;
-                    return isReadOnly;
+                    return false;
                 }
 
                 private static void _OrderDate_Validate(Order e, EntityValidationResultsBuilder r)
@@ -300,8 +297,7 @@ namespace LightSwitchApplication
 
                 private static bool _Employee_ComputeIsReadOnly(Order e)
                 {
-                    bool isReadOnly = false;
-                    return isReadOnly;
+                    return false;
                 }
 
                 private static void _Employee_Validate(Order e, EntityValidationResultsBuilder r)

@@ -49,8 +49,7 @@ public sealed class Application : ClientApplication<Application, global::LightSw
     [DebuggerNonUserCode(), GeneratedCode("Microsoft.LightSwitch.BuildTasks.CodeGen", "10.0.0.0")]
     public void ShowEmployeeSetListDetail()
     {
-        global::LightSwitchApplication.Application currentApplication = this;
-        ((Microsoft.LightSwitch.Details.Client.IClientApplicationDetails)(currentApplication.Details)).InvokeMethod(((Microsoft.LightSwitch.Details.IApplicationMethod)(currentApplication.Details.Methods.ShowEmployeeSetListDetail)));
+        ((Microsoft.LightSwitch.Details.Client.IClientApplicationDetails)(this.Details)).InvokeMethod(((Microsoft.LightSwitch.Details.IApplicationMethod)(this.Details.Methods.ShowEmployeeSetListDetail)));
     }
     
     /// <summary>
@@ -59,8 +58,7 @@ public sealed class Application : ClientApplication<Application, global::LightSw
     [DebuggerNonUserCode(), GeneratedCode("Microsoft.LightSwitch.BuildTasks.CodeGen", "10.0.0.0")]
     public void ShowEmployeeSetListDetail1()
     {
-        global::LightSwitchApplication.Application currentApplication = this;
-        ((Microsoft.LightSwitch.Details.Client.IClientApplicationDetails)(currentApplication.Details)).InvokeMethod(((Microsoft.LightSwitch.Details.IApplicationMethod)(currentApplication.Details.Methods.ShowEmployeeSetListDetail1)));
+        ((Microsoft.LightSwitch.Details.Client.IClientApplicationDetails)(this.Details)).InvokeMethod(((Microsoft.LightSwitch.Details.IApplicationMethod)(this.Details.Methods.ShowEmployeeSetListDetail1)));
     }
 #endregion
 
@@ -305,13 +303,12 @@ private static readonly Microsoft.LightSwitch.Details.Framework.Base.Application
             
             private static global::System.Exception _ShowEmployeeSetListDetail_CanInvoke(global::LightSwitchApplication.Application.DetailsClass d, global::System.Collections.ObjectModel.ReadOnlyCollection<object> args, global::System.Exception ex)
             {
-                return (!true ? ex : null);
+                return null;
             }
             
             private static void _ShowEmployeeSetListDetail_InvokeMethod(global::LightSwitchApplication.Application.DetailsClass d, global::System.Collections.ObjectModel.ReadOnlyCollection<object> args)
             {
-                global::LightSwitchApplication.Application.DetailsClass dc = d;
-                dc.ShowScreen("LightSwitchApplication:EmployeeSetListDetail", ()=>global::LightSwitchApplication.EmployeeSetListDetail.CreateInstance(), args);
+                d.ShowScreen("LightSwitchApplication:EmployeeSetListDetail", ()=>global::LightSwitchApplication.EmployeeSetListDetail.CreateInstance(), args);
             }
             
             private static void _ShowEmployeeSetListDetail1_Stub(global::Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<global::LightSwitchApplication.Application.DetailsClass, global::Microsoft.LightSwitch.Details.Framework.ApplicationMethod<global::LightSwitchApplication.Application, global::LightSwitchApplication.Application.DetailsClass>.Data> c, global::LightSwitchApplication.Application.DetailsClass d, object sf)
@@ -321,13 +318,12 @@ private static readonly Microsoft.LightSwitch.Details.Framework.Base.Application
             
             private static global::System.Exception _ShowEmployeeSetListDetail1_CanInvoke(global::LightSwitchApplication.Application.DetailsClass d, global::System.Collections.ObjectModel.ReadOnlyCollection<object> args, global::System.Exception ex)
             {
-                return (!true ? ex : null);
+                return null;
             }
             
             private static void _ShowEmployeeSetListDetail1_InvokeMethod(global::LightSwitchApplication.Application.DetailsClass d, global::System.Collections.ObjectModel.ReadOnlyCollection<object> args)
             {
-                global::LightSwitchApplication.Application.DetailsClass dc = d;
-                dc.ShowScreen("LightSwitchApplication:EmployeeSetListDetail1", ()=>global::LightSwitchApplication.EmployeeSetListDetail1.CreateInstance(), args);
+                d.ShowScreen("LightSwitchApplication:EmployeeSetListDetail1", ()=>global::LightSwitchApplication.EmployeeSetListDetail1.CreateInstance(), args);
             }
         #endregion
         #region Instances

@@ -108,8 +108,7 @@ namespace LightSwitchApplication
 
             private static bool __EmployeeSetListDetail_InvokeSavingEvent(EmployeeSetListDetail s)
             {
-                bool result = false;
-                return result;
+                return false;
             }
 
             private static void __EmployeeSetListDetail_InvokeSavedEvent(EmployeeSetListDetail s)
@@ -118,8 +117,7 @@ namespace LightSwitchApplication
 
             private static bool __EmployeeSetListDetail_InvokeClosingEvent(EmployeeSetListDetail s)
             {
-                bool result = false;
-                return result;
+                return false;
             }
 
             private static void __EmployeeSetListDetail_InvokeCreated(EmployeeSetListDetail s)
@@ -132,8 +130,7 @@ namespace LightSwitchApplication
 
             private static bool __EmployeeSetListDetail_InvokeSaveErrorEvent(EmployeeSetListDetail s, System.Exception ex)
             {
-                bool result = false;
-                return result;
+                return false;
             }
 
             public DetailsClass()

@@ -142,8 +142,7 @@ namespace LightSwitchApplication
 
             private static bool __EmployeeSetListDetail1_InvokeSavingEvent(EmployeeSetListDetail1 s)
             {
-                bool handled = false;
-                return handled;
+                return false;
             }
 
             private static void __EmployeeSetListDetail1_InvokeSavedEvent(EmployeeSetListDetail1 s)
@@ -152,8 +151,7 @@ namespace LightSwitchApplication
 
             private static bool __EmployeeSetListDetail1_InvokeClosingEvent(EmployeeSetListDetail1 s)
             {
-                bool handled = false;
-                return handled;
+                return false;
             }
 
             private static void __EmployeeSetListDetail1_InvokeCreated(EmployeeSetListDetail1 s)
@@ -166,8 +164,7 @@ namespace LightSwitchApplication
 
             private static bool __EmployeeSetListDetail1_InvokeSaveErrorEvent(EmployeeSetListDetail1 s, System.Exception ex)
             {
-                bool handled = false;
-                return handled;
+                return false;
             }
             
             public DetailsClass()

@@ -82,26 +82,22 @@ namespace LightSwitchApplication
             
             private static bool __EmployeeSet_CanInsert(LightSwitchApplication.ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
             
             private static bool __EmployeeSet_CanUpdate(LightSwitchApplication.ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
             
             private static bool __EmployeeSet_CanDelete(LightSwitchApplication.ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
             
             private static bool __EmployeeSet_CanRead(LightSwitchApplication.ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
             
             private static void __EmployeeSet_Inserting(LightSwitchApplication.ApplicationDataService d, LightSwitchApplication.Employee e)
@@ -134,26 +130,22 @@ namespace LightSwitchApplication
 
             private static bool __OrderSet_CanInsert(LightSwitchApplication.ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
             
             private static bool __OrderSet_CanUpdate(LightSwitchApplication.ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
             
             private static bool __OrderSet_CanDelete(LightSwitchApplication.ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
             
             private static bool __OrderSet_CanRead(LightSwitchApplication.ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
             
             private static void __OrderSet_Inserting(LightSwitchApplication.ApplicationDataService d, LightSwitchApplication.Order e)
@@ -220,8 +212,7 @@ namespace LightSwitchApplication
             
             private static System.Linq.IQueryable __EmployeeSet_Single_PreprocessQuery(LightSwitchApplication.ApplicationDataService d, object[] args)
             {
-                IQueryable<LightSwitchApplication.Employee> query = (IQueryable<LightSwitchApplication.Employee>)args[1];
-                return query;
+                return (IQueryable<LightSwitchApplication.Employee>)args[1];
             }
 
             private static bool __EmployeeSet_SingleOrDefault_CanExecute(LightSwitchApplication.ApplicationDataService d, bool r)
@@ -243,8 +234,7 @@ namespace LightSwitchApplication
             
             private static System.Linq.IQueryable __EmployeeSet_SingleOrDefault_PreprocessQuery(LightSwitchApplication.ApplicationDataService d, object[] args)
             {
-                IQueryable<LightSwitchApplication.Employee> query = (IQueryable<LightSwitchApplication.Employee>)args[1];
-                return query;
+                return (IQueryable<LightSwitchApplication.Employee>)args[1];
             }
 
             private static bool __EmployeeSet_All_CanExecute(LightSwitchApplication.ApplicationDataService d, bool r)
@@ -266,8 +256,7 @@ namespace LightSwitchApplication
             
             private static System.Linq.IQueryable __EmployeeSet_All_PreprocessQuery(LightSwitchApplication.ApplicationDataService d, object[] args)
             {
-                IQueryable<LightSwitchApplication.Employee> query = (IQueryable<LightSwitchApplication.Employee>)args[0];
-                return query;
+                return (IQueryable<LightSwitchApplication.Employee>)args[0];
             }
 
             private static bool __OrderSet_Single_CanExecute(LightSwitchApplication.ApplicationDataService d, bool r)
@@ -289,8 +278,7 @@ namespace LightSwitchApplication
             
             private static System.Linq.IQueryable __OrderSet_Single_PreprocessQuery(LightSwitchApplication.ApplicationDataService d, object[] args)
             {
-                IQueryable<LightSwitchApplication.Order> query = (IQueryable<LightSwitchApplication.Order>)args[1];
-                return query;
+                return (IQueryable<LightSwitchApplication.Order>)args[1];
             }
 
             private static bool __OrderSet_SingleOrDefault_CanExecute(LightSwitchApplication.ApplicationDataService d, bool r)
@@ -312,8 +300,7 @@ namespace LightSwitchApplication
             
             private static System.Linq.IQueryable __OrderSet_SingleOrDefault_PreprocessQuery(LightSwitchApplication.ApplicationDataService d, object[] args)
             {
-                IQueryable<LightSwitchApplication.Order> query = (IQueryable<LightSwitchApplication.Order>)args[1];
-                return query;
+                return (IQueryable<LightSwitchApplication.Order>)args[1];
             }
 
             private static bool __OrderSet_All_CanExecute(LightSwitchApplication.ApplicationDataService d, bool r)
@@ -335,8 +322,7 @@ namespace LightSwitchApplication
             
             private static System.Linq.IQueryable __OrderSet_All_PreprocessQuery(LightSwitchApplication.ApplicationDataService d, object[] args)
             {
-                IQueryable<LightSwitchApplication.Order> query = (IQueryable<LightSwitchApplication.Order>)args[0];
-                return query;
+                return (IQueryable<LightSwitchApplication.Order>)args[0];
             }
         }
     }
