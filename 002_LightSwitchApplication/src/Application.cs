@@ -85,8 +85,8 @@ private static readonly Microsoft.LightSwitch.Details.Framework.Base.Application
         static DetailsClass()
         {
             __ApplicationEntry = new Microsoft.LightSwitch.Details.Framework.Client.ClientApplicationDetails<global::LightSwitchApplication.Application, global::LightSwitchApplication.Application.DetailsClass>.Entry(__Application_Initialized, __Application_LoggedIn);
-            var __ref0 = CommandSetProperties.ShowEmployeeSetListDetail;
-            var __ref1 = MethodSetProperties.ShowEmployeeSetListDetail;
+            var commandEntry = CommandSetProperties.ShowEmployeeSetListDetail;
+            var methodEntry = MethodSetProperties.ShowEmployeeSetListDetail;
         }
         
         private static void __Application_Initialized(global::LightSwitchApplication.Application application)

@@ -99,7 +99,7 @@ namespace LightSwitchApplication
             static DetailsClass()
             {
                 __EmployeeSetListDetailEntry = new Microsoft.LightSwitch.Details.Framework.Client.ScreenDetails<EmployeeSetListDetail, EmployeeSetListDetail.DetailsClass>.Entry(__EmployeeSetListDetail_InvokeInitializeDataWorkspace, __EmployeeSetListDetail_InvokeSavingEvent, __EmployeeSetListDetail_InvokeSavedEvent, __EmployeeSetListDetail_InvokeClosingEvent, __EmployeeSetListDetail_InvokeCreated, __EmployeeSetListDetail_InvokeActivated, __EmployeeSetListDetail_InvokeSaveErrorEvent);
-                Microsoft.LightSwitch.Details.Framework.Client.ScreenCollectionProperty<EmployeeSetListDetail, EmployeeSetListDetail.DetailsClass, LightSwitchApplication.Employee>.Entry discard0 = EmployeeSetListDetail.DetailsClass.PropertySetProperties.EmployeeSet;
+                Microsoft.LightSwitch.Details.Framework.Client.ScreenCollectionProperty<EmployeeSetListDetail, EmployeeSetListDetail.DetailsClass, LightSwitchApplication.Employee>.Entry propertyEntry = EmployeeSetListDetail.DetailsClass.PropertySetProperties.EmployeeSet;
             }
 
             private static void __EmployeeSetListDetail_InvokeInitializeDataWorkspace(EmployeeSetListDetail s, System.Collections.Generic.List<Microsoft.LightSwitch.IDataService> saveChangesTo)

@@ -133,7 +133,7 @@ namespace LightSwitchApplication
             
             static DetailsClass()
             {
-                Microsoft.LightSwitch.Details.Framework.Client.ScreenCollectionProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, global::LightSwitchApplication.Employee>.Entry notUsed1 = EmployeeSetListDetail1.DetailsClass.PropertySetProperties.EmployeeSet;
+                Microsoft.LightSwitch.Details.Framework.Client.ScreenCollectionProperty<EmployeeSetListDetail1, EmployeeSetListDetail1.DetailsClass, global::LightSwitchApplication.Employee>.Entry propertyEntry = EmployeeSetListDetail1.DetailsClass.PropertySetProperties.EmployeeSet;
             }
 
             private static void __EmployeeSetListDetail1_InvokeInitializeDataWorkspace(EmployeeSetListDetail1 s, System.Collections.Generic.List<Microsoft.LightSwitch.IDataService> saveChangesTo)

@@ -145,13 +145,13 @@ namespace ApplicationData.Implementation
         
         internal class Metadata
         {
-            private ApplicationData.Implementation.Employee _eployee;
+            private ApplicationData.Implementation.Employee _employee;
 
             [Include]
             public ApplicationData.Implementation.Employee Employee
             {
-                get { return _eployee; }
-                set { _eployee = value; }
+                get { return _employee; }
+                set { _employee = value; }
             }
         }
 		
