@@ -13,7 +13,7 @@ using StoredOrder = server::ApplicationData.Implementation.Order;
 
 namespace LightSwitchApplication.Tests
 {
-    /// <summary>The server side: 005's exports, its domain service, and data workspaces of the server application.</summary>
+    /// <summary>The server side: the server part's exports, its domain service, and data workspaces of the server application.</summary>
     public class ServerTests
     {
         public ServerTests()
