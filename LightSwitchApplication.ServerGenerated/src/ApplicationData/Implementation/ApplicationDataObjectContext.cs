@@ -27,7 +27,7 @@ namespace ApplicationData.Implementation
         #region Constructors
 
         /// <summary>
-        /// Initializes a new ApplicationDataObjectContext object using the connection string found in the <spa class="codeph">ApplicationDataObjectContext</spa> section of the application configuration file.
+        /// Initializes a new ApplicationDataObjectContext object using the connection string found in the <c>ApplicationDataObjectContext</c> section of the application configuration file.
         /// </summary>
         public ApplicationDataObjectContext() : 
                 base("name=ApplicationDataObjectContext", "ApplicationDataObjectContext")
